@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TreeViewDragCue
+{
+    public partial class App : Application
+    {
+    }
+}
