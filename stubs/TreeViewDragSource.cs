@@ -31,13 +31,13 @@ namespace Telerik.Windows.Controls.TreeView
 
         private void OnPreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            DependencyObject element = e.OriginalSource as DependencyObject;
+            DependencyObject element = this.tree.IsDragDropEnabled ? e.OriginalSource as DependencyObject : null;
             while (element != null && !(element is TreeViewItem))
             {
                 element = element is Visual ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element);
             }
 
-            this.item = this.tree.IsDragDropEnabled ? element as TreeViewItem : null;
+            this.item = element as TreeViewItem;
             this.start = e.GetPosition(this.tree);
         }
 
